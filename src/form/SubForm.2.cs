@@ -8,15 +8,21 @@ using main;
 using game;
 using bririlin.common.cfg;
 using bririlin.unity.graph;
+using surface;
+using util;
 
 namespace form {
-	public class SubForm : MyFormBase {
+	public partial class SubForm : MyFormBase {
 		public	int						winExeState_;
 		public const int				TYPE_PLANET_LIST	= 20;
 		public const int				TYPE_OPEN_PLANET	= 48;
 		public const int				TYPE_SAVE_MENU		= 53;
 		public const int				TYPE_MOVE_CAMERA	= 55;
 		public const int				TYPE_DIALOG_2		= 56;
+		public const int				TYPE_CHECK_HUMAN	= 39;
+		public const int				TYPE_RESEARCH_END	= 40;
+		public const int				TYPE_USE_ITEM		= 41;
+		public const int				TYPE_COMBI_BOOK		= 42;
 		static AppData	ap_;
 		static bririlin.unity.ui.Canvas gc_;
 
@@ -47,7 +53,57 @@ namespace form {
 		Counter							useItemdaiseikouBlink_;
 		public bool						active_;
 		string							useItemStr_;
+		int								type_;
+		data.Item						workItem_;
+		Research						workResearch_;
+		Human							workHuman_;
+		Vector2D						resEndPos_;
+		int[]							resEndShopUp_;
+		int[]							resEndOffy_;
+		int[]							resEndStateUp_;
+		int[]							resEndDrawStateUp_;
+		int[]							resEndStateUpOffY_;
+		bool							resEndFailed_;
 
+
+		public SubForm(int type, int workNum) {
+			type_		= type;
+			workInts_	= new int[workNum];
+			active_		= true;
+			ap_			= AppData.instance_;
+			gc_			= ap_.gc_;
+		}
+
+		public override bool Process() {
+			switch (type_) {
+				case TYPE_USE_ITEM:		return ProUseItem();
+				case TYPE_COMBI_BOOK:	return ProCombiBook();
+				case TYPE_CHECK_HUMAN:	return ProCheckHuman();
+				case TYPE_RESEARCH_END:	return ProResearchEnd();
+			}
+			return true;
+		}
+
+		public override void Draw(Graphics g) {
+			switch (type_) {
+				case TYPE_USE_ITEM:		DrawUseItem(g);		break;
+				case TYPE_COMBI_BOOK:	DrawCombiBook(g);	break;
+				case TYPE_CHECK_HUMAN:	DrawCheckHuman(g);	break;
+				case TYPE_RESEARCH_END:	DrawResearchEnd(g);	break;
+			}
+		}
+
+		/// <summary>The items with an add on any of the four stats and at least one left, in itemData_ order.</summary>
+		public static SubForm CreateUseItem(MapChip chip) {
+			SubForm form	= new SubForm(TYPE_USE_ITEM, 2);
+			form.workChip_	= chip;
+			form.workVec_	= new Vector();
+			foreach (data.Item item in ap_.itemData_) {
+				bool add	= item.itemAddCost_ != 0 || item.itemlookPrice_ != 0 || item.itemAddSatisfaction_ != 0 || item.itemAddKnow_ != 0;
+				if (add && 0 < item.GetHaveNum()) form.workVec_.AddElement(item);
+			}
+			return form;
+		}
 
 		bool ProUseItem() {
 			// An empty list closes the screen straight away.
@@ -174,7 +230,7 @@ namespace form {
 				if (useItemBririlin_ != null) {
 					useItemBririlin_[0] += 157;
 					if (4096 < useItemBririlin_[0]) {
-						useItemBririlin_[1] = 0;
+						useItemBririlin_[0] = 0;
 						useItemBririlin_[1] = 1;
 					}
 				}
@@ -504,6 +560,106 @@ namespace form {
 				}
 			}
 			return true;
+		}
+
+		void DrawUseItem(Graphics g) {
+			AppData.DrawWindow(g, -1, workChip_.GetMapBlock().name_, 222, 200, 0, true, false);
+			g.SetColor(GraphicsEx.DEF_COLOR_BLACK);
+			if (winExeState_ == 0) {
+				for (int i = workInts_[1]; i < workInts_[1] + 6 && i < workVec_.Size(); i++) {
+					data.Item item	= (data.Item)workVec_.ElementAt(i);
+					int y			= 28 + (i - workInts_[1]) * 18;
+					if (i == workInts_[0]) AppData.DrawRectFinger(g, true, 12, y - 2, 198, 17, 3);
+					g.SetColor(GraphicsEx.DEF_COLOR_BLACK);
+					g.DrawString(item.name_, 20, y);
+					g.DrawString(LT("<0>個", AppData.CommaSeparate(item.GetHaveNum())), 206, y, 4);
+				}
+				return;
+			}
+			string[] label	= { "運営費", "見学料", "満足", "知識" };
+			for (int i = 0; i < label.Length; i++) {
+				int y		= 28 + i * 18;
+				g.DrawString(label[i], 20, y);
+				g.DrawString(AppData.CommaSeparate(useItemPoint_[i]), 150, y, 4);
+				if (useItemAddPoint_[i] != 0) g.DrawString((0 < useItemAddPoint_[i] ? "+" : "") + useItemAddPoint_[i], 206, y, 4);
+			}
+			if (useItemDaiseikou_) g.DrawString("大成功", 111, 104, 2);
+			if (useItemNoEffect_) g.DrawString("効果がなかった", 111, 122, 2);
+			g.DrawString(useItemStr_, 111, 140, 2);
+			g.DrawString(useItemStateUpBuildStr_, 111, 158, 2);
+		}
+
+		/// <summary>The book's tabs: the known shop goods, the known materials, the creatures the player has.</summary>
+		public static SubForm CreateCombiBook() {
+			SubForm form	= new SubForm(TYPE_COMBI_BOOK, 1);
+			Vector shop		= new Vector();
+			Vector mater	= new Vector();
+			Vector bririlin	= new Vector();
+			foreach (data.Item item in ap_.itemData_) {
+				if (item.findFlag_ != 0) continue;
+				if (item.type_ == 4) shop.AddElement(item);
+				if (item.type_ == 5) mater.AddElement(item);
+			}
+			foreach (ExBririlin ex in ap_.exBririlin_) {
+				if (0 < ex.GetNum()) bririlin.AddElement(ex);
+			}
+			form.workVec_	= new Vector();
+			form.workVec_.AddElement(new object[] { new int[] { 0 }, shop, new int[2], "商品" });
+			form.workVec_.AddElement(new object[] { new int[] { 0 }, mater, new int[2], "素材" });
+			form.workVec_.AddElement(new object[] { new int[] { 1 }, bririlin, new int[2], "ｶｲﾛくん" });
+			return form;
+		}
+
+		bool ProCombiBook() {
+			SetSoftLabel(AppData.softLabels_[0], AppData.softLabels_[3], null, null);
+			if (ap_.IsPushSoftLabel(3)) return Pop();
+			if (gc_.CheckKeyPulse(Canvas.KEY_LEFT) && 0 < workInts_[0]) workInts_[0]--;
+			if (gc_.CheckKeyPulse(Canvas.KEY_RIGHT) && workInts_[0] < workVec_.Size() - 1) workInts_[0]++;
+			object[] tab	= (object[])workVec_.ElementAt(workInts_[0]);
+			int[] cur		= (int[])tab[2];
+			int[] ret		= AppData.ScrollControl(cur[0], cur[1], ((Vector)tab[1]).Size(), 6, false);
+			cur[0]			= ret[0];
+			cur[1]			= ret[1];
+			return true;
+		}
+
+		void DrawResearchEnd(Graphics g) {
+			AppData.DrawWindow(g, -1, "研究結果", 222, 152, 0, true, false);
+			if (winExeState_ < 2) {
+				int frame	= System.Math.Min(System.Math.Max(workInts_[3], 0), ap_.resGame_.seb[AppData.RESGAME_SEB_GET_RESEARCH].GetMaxFrame() - 1);
+				ap_.resGame_.DrawSeb(g, 111, 60, AppData.RESGAME_SEB_GET_RESEARCH, frame);
+				return;
+			}
+			g.SetColor(GraphicsEx.DEF_COLOR_BLACK);
+			if (workItem_ == null) {
+				if (resEndDrawStateUp_ != null) {
+					string[] label	= { "知識", "素早さ", "体力", "攻撃力" };
+					for (int i = 0; i < label.Length; i++) {
+						g.DrawString(label[i], 40, 30 + i * 18);
+						g.DrawString((0 < resEndDrawStateUp_[i] ? "+" : "") + resEndDrawStateUp_[i], 180, 30 + i * 18, 4);
+					}
+				}
+				if (workResearch_.type_ == 2 || workResearch_.type_ == 3 || workResearch_.type_ == 4) {
+					g.DrawString(LT("<0>を覚えた", ap_.skillList_[workResearch_.getSkill_].name_), 111, 50, 2);
+				}
+			} else if (resEndFailed_) {
+				g.DrawString("開発に失敗した", 111, 50, 2);
+			} else if (workItem_.GetResearchType() == 1) {
+				g.DrawString(LT("<0>が仲間になった", ap_.exBririlin_[workItem_.GetResearchIndex()].name_), 111, 50, 2);
+			} else {
+				data.Item item	= ap_.itemData_[workItem_.GetResearchIndex()];
+				g.DrawString(LT("<0>を開発した", item.name_), 111, 30, 2);
+				if (resEndShopUp_ != null) {
+					g.DrawString("価格", 40, 50);
+					g.DrawString("+" + YEN(resEndShopUp_[0], "万"), 180, 50, 4);
+					g.DrawString("品質", 40, 68);
+					g.DrawString("+" + resEndShopUp_[1], 180, 68, 4);
+					g.DrawString("在庫", 40, 86);
+					g.DrawString("+" + resEndShopUp_[2], 180, 86, 4);
+				}
+				if (item.type_ != 4) g.DrawString(LT("<0>個できた", workInts_[7]), 111, 50, 2);
+			}
+			GraphicsEx.FillString("閉じる", 111, 134, GraphicsEx.DEF_COLOR_BLACK, true, GraphicsEx.DEF_CURSOR_COLOR, 2, 2, 1);
 		}
 	}
 }

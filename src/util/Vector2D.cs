@@ -1,0 +1,7 @@
+namespace util
+{
+	public class Vector2D {
+		public int x;
+		public int y;
+	}
+}
