@@ -585,8 +585,8 @@ namespace form {
 			}
 			if (useItemDaiseikou_) g.DrawString("大成功", 111, 104, 2);
 			if (useItemNoEffect_) g.DrawString("効果がなかった", 111, 122, 2);
-			g.DrawString(useItemStr_, 111, 140, 2);
-			g.DrawString(useItemStateUpBuildStr_, 111, 158, 2);
+			if (0 < StringEx.Length(useItemStr_)) g.DrawString(useItemStr_, 111, 140, 2);
+			if (0 < StringEx.Length(useItemStateUpBuildStr_)) g.DrawString(useItemStateUpBuildStr_, 111, 158, 2);
 		}
 
 		/// <summary>The book's tabs: the known shop goods, the known materials, the creatures the player has.</summary>

@@ -57,7 +57,6 @@ namespace main
 				form = SubForm.CreateCheckHuman(ap.map_.human_[int.Parse(args[1])]);
 			} else if (screen == "research" && (args.Length == 2 || args.Length == 3)) {
 				int item = args.Length == 3 ? int.Parse(args[2]) : AppData.ERR_NUM;
-				if (item != AppData.ERR_NUM && ap.itemData_.Length <= item) throw new IndexOutOfRangeException();
 				form = SubForm.CreateResearchEnd(null, int.Parse(args[1]), item);
 			}
 			if (form != null) MyFormBase.Push(form);
