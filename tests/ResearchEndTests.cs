@@ -8,16 +8,20 @@ namespace tests
 	// Research 0 is for blueprints, 1 raises the creature stats, 2 teaches skill 0. Blueprints:
 	// 8 develops shop item 4, 10 material 6, 12 gives creature 0, 13 fails. Two labs stand on the map.
 	public class ResearchEndTests {
+		static int[] Stats(game.Player p) {
+			return new int[] { p.bririlinKnow_, p.bririlinSpeed_, p.bririlinHP_, p.bririlinAttk_ };
+		}
+
 		[Fact]
 		public void EndToEnd_CreatureStatsRaisedByRolledAmountsOnConfirm() {
 			AppData ap = Start("research", "1");
 			string text = RunResearch(ap);
 			Assert.Contains("\"素早さ\"", text);
 			Assert.Contains("\"+5\"", text);		// speed 20+4 at know 13, against 20 at know 10
-			Assert.Equal(new int[] { 10, 20, 50, 15 }, new int[] { ap.player_.bririlinKnow_, ap.player_.bririlinSpeed_, ap.player_.bririlinHP_, ap.player_.bririlinAttk_ });
+			Assert.Equal(new int[] { 10, 20, 50, 15 }, Stats(ap.player_));
 			Frame(ap, "select");
 			Assert.Null(MyFormBase.Top());
-			Assert.Equal(new int[] { 13, 24, 60, 17 }, new int[] { ap.player_.bririlinKnow_, ap.player_.bririlinSpeed_, ap.player_.bririlinHP_, ap.player_.bririlinAttk_ });
+			Assert.Equal(new int[] { 13, 24, 60, 17 }, Stats(ap.player_));
 		}
 
 		[Fact]
@@ -60,7 +64,7 @@ namespace tests
 			Assert.Contains("\"開発に失敗した\"", RunResearch(ap));
 			Frame(ap, "select");
 			Assert.Null(MyFormBase.Top());
-			Assert.Equal(new int[] { 10, 20, 50, 15 }, new int[] { ap.player_.bririlinKnow_, ap.player_.bririlinSpeed_, ap.player_.bririlinHP_, ap.player_.bririlinAttk_ });
+			Assert.Equal(new int[] { 10, 20, 50, 15 }, Stats(ap.player_));
 			Assert.Equal(5, ap.itemData_[6].GetHaveNum());
 		}
 	}
