@@ -52,12 +52,17 @@ namespace tests
 			Assert.Equal(0, Screen().winExeState_);
 		}
 
-		/// <summary>Uses the item `downs` rows down the list and confirms it.</summary>
-		public static void UseItem(AppData ap, int x, int y, int downs) {
+		/// <summary>Opens the item screen on x,y and uses the item `downs` rows down the list.</summary>
+		public static void PickItem(AppData ap, int x, int y, int downs) {
 			Open(ap, "useitem", "" + x, "" + y);
 			Frame(ap, "");
 			for (int i = 0; i < downs; i++) Frame(ap, "down");
 			Frame(ap, "select");
+		}
+
+		/// <summary>Uses the item `downs` rows down the list and confirms it.</summary>
+		public static void UseItem(AppData ap, int x, int y, int downs) {
+			PickItem(ap, x, y, downs);
 			SelectUntilList(ap);
 		}
 

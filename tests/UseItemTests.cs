@@ -53,10 +53,7 @@ namespace tests
 		[Fact]
 		public void AddThatWouldTakeStatToZero_IsDropped() {
 			AppData ap = Start("useitem", "5", "0");
-			Frame(ap, "");
-			Frame(ap, "down");
-			Frame(ap, "down");
-			Frame(ap, "select");
+			PickItem(ap, 5, 0, 2);
 			Frame(ap, "select");
 			Assert.Contains("\"効果がなかった\"", Frame(ap, "select"));
 			SelectUntilList(ap);
@@ -78,11 +75,7 @@ namespace tests
 			AppData ap = Start("useitem", "5", "0");
 			UseItem(ap, 5, 0, 2);
 			Assert.Equal(1, ap.plantdata_[0].findFlag_);
-			Open(ap, "useitem", "5", "0");
-			Frame(ap, "");
-			Frame(ap, "down");
-			Frame(ap, "down");
-			Frame(ap, "select");
+			PickItem(ap, 5, 0, 2);
 			Frame(ap, "select");
 			Assert.Contains("\"ほしくさを発見した\"", Frame(ap, "select"));
 			Frame(ap, "select");
