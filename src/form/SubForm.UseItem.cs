@@ -121,7 +121,7 @@ namespace form {
 				workInts_[0] = ret[0];
 				workInts_[1] = ret[1];
 				//決定
-				if (gc_.CheckKeyPulse(1048576) && workChip_ != null) {
+				if (gc_.CheckKeyPulse(Canvas.KEY_SELECT) && workChip_ != null) {
 					data.Item item = (data.Item)workVec_.ElementAt(workInts_[0]);
 					if (0 < item.GetHaveNum()) {
 						useItemdaiseikouBlink_	= null;
@@ -135,7 +135,7 @@ namespace form {
 						useItemFindSeed_		= int.MinValue;
 						useItemStep_			= 0;
 						useItemLvUpBlock_		= false;
-						useItemStateUpBuildFontHeight_ = TYPE_PLANET_LIST;
+						useItemStateUpBuildFontHeight_ = 20;
 						useItemStateUpBuildStr_ = string.Empty;
 						int[] itemAdd = new int[] { item.itemAddCost_, item.itemlookPrice_, item.itemAddSatisfaction_, item.itemAddKnow_};
 						useItemPoint_			= new int[] { workChip_.runningCost_, workChip_.lookPrice_, workChip_.satisfaction_, workChip_.knowledge_};
@@ -217,7 +217,7 @@ namespace form {
 							}
 						}
 						useItemBririlin_			= null;
-						ap_.resBririlin_.seb[77].SetCurFrame(0);
+						ap_.resBririlin_.seb[AppData.RESKAIRO_FRONT_HAPPY_2].SetCurFrame(0);
 						//ソフトキー設定
 						SetSoftLabel(AppData.softLabels_[0], AppData.softLabels_[0], null, null);
 
@@ -234,7 +234,7 @@ namespace form {
 						useItemBririlin_[1] = 1;
 					}
 				}
-				bool next				= gc_.CheckKeyPulse(1048576);
+				bool next				= gc_.CheckKeyPulse(Canvas.KEY_SELECT);
 				//パネル出現
 				if (useItemStep_ == 0) {
 					int maxNum			= 40;
@@ -253,18 +253,17 @@ namespace form {
 				} else if (useItemStep_ == 1) {
 					// The frame wraps to 0 once per loop of the rolling effect, and that ends this
 					// step.
-					useItemFrame_		= (useItemFrame_ + 1) % ap_.resEffect_.seb[10].GetMaxFrame();
+					useItemFrame_		= (useItemFrame_ + 1) % ap_.resEffect_.seb[AppData.RESEFFECT_KIRAN].GetMaxFrame();
 					if (useItemFrame_ == 0 || next) {
 						int TYPE_NO_EFFECT		= 0;
 						int TYPE_NORMAL_EFFECT	= 1;
 						int TYPE_FIND_PLANT		= 2;
 						int effectType			= TYPE_NO_EFFECT;
-						int temp				= TYPE_NORMAL_EFFECT;
 						useItemFindSeed_		= int.MinValue;
 						//エフェクトを何もしない
 						for (int i = 0; i < useItemAddPoint_.Length; i++) {
 							if (useItemAddPoint_[i] != 0) {
-								effectType		= temp;
+								effectType		= TYPE_NORMAL_EFFECT;
 							}
 						}
 						//効果がないから植物判定
@@ -272,8 +271,7 @@ namespace form {
 							//植物用惑星かチェック
 							if (workChip_.GetMapBlock().attribute_ == 6) {
 								for (int i = 0; i < ap_.plantdata_.Length; i++) {
-									bool ret		= ap_.plantdata_[i].CheckScript(workChip_.itemUseNum_);
-									if (ret) {
+									if (ap_.plantdata_[i].CheckScript(workChip_.itemUseNum_)) {
 										useItemStr_		= LT("<0>を発見した", ap_.plantdata_[i].name_);
 										useItemFindSeed_ = i;
 										effectType		= TYPE_FIND_PLANT;
@@ -294,7 +292,7 @@ namespace form {
 							//ハズレ判定
 							else if (effectType == TYPE_NO_EFFECT) {
 								useItemNoEffect_		= true;
-								useItemNoneFrame_		= TYPE_PLANET_LIST;
+								useItemNoneFrame_		= 20;
 								useItemStep_			= 8;
 								return true;
 							}
@@ -314,11 +312,11 @@ namespace form {
 							useItemPoint_[i]				+= useItemAddPoint_[i];
 							if (useItemPoint_[i] < 0) useItemPoint_[i] = 0;
 							if (useItemAddPoint_[i] == 0) continue;
-							useItemUpDown_[i]				= TYPE_PLANET_LIST;
+							useItemUpDown_[i]				= 20;
 						}
 						//効果音
 						if (useItemUpParamFlag_) {
-							ap_.PlaySe(TYPE_SAVE_MENU - 25);
+							ap_.PlaySe(AppData.RES_SND_SE_KIRAN);
 						}
 						useItemStep_	= 3;
 					}
@@ -340,17 +338,16 @@ namespace form {
 					if (end || next) {
 						for (int i = 0; i < useItemUpDown_.Length; i++) {
 							useItemUpDown_[i]				= 0;
-							useItemUpDownOrg_[i]			= TYPE_PLANET_LIST;
+							useItemUpDownOrg_[i]			= 20;
 						}
 						useItemStep_	= 4;
 						//発見判定
 						if (workChip_.GetMapBlock().attribute_ == 6) {
 							for (int i = 0; i < ap_.plantdata_.Length; i++) {
-								bool ret	= ap_.plantdata_[i].CheckScript(workChip_.itemUseNum_);
-								if (ret) {
+								if (ap_.plantdata_[i].CheckScript(workChip_.itemUseNum_)) {
 									useItemStr_	= LT("<0>を発見した", ap_.plantdata_[i].name_);
 									useItemFindSeed_	= i;
-									ap_.PlaySe(TYPE_SAVE_MENU - 18);
+									ap_.PlaySe(AppData.RES_SND_SE_BUILD_LV_UP);
 									useItemPos_			= 0;
 									useItemFrame_		= 0;
 									useItemStep_		= 9;
@@ -372,9 +369,9 @@ namespace form {
 								if (workPoint[i] < 0) workPoint[i] = 0;
 								if (Config.DEBUG) Log.Info("i=" + i + "point=" + workPoint[i]);
 								for (int ii = 0; ii < upBlockScript.Length; ii++) {
-									int[] jj			= upBlockScript[ii];
-									if (jj[0] == i && jj[1] <= workPoint[i]) {
-										resultLv		= jj[2];
+									int[] row			= upBlockScript[ii];
+									if (row[0] == i && row[1] <= workPoint[i]) {
+										resultLv		= row[2];
 										break;
 									}
 								}
@@ -410,14 +407,14 @@ namespace form {
 						}
 						//惑星見学街チュートリアルチェック
 						if (useItemBuildLvUp_) {
-							if (workChip_.GetMapBlock().attribute_ == 5 && ap_.ExeTutorial(TYPE_MOVE_CAMERA - 20)) {
+							if (workChip_.GetMapBlock().attribute_ == 5 && ap_.ExeTutorial(35)) {
 								active_	= false;
 							}
-							if (workChip_.GetMapBlock().attribute_ == 1 && ap_.ExeTutorial(TYPE_MOVE_CAMERA - 19)) {
+							if (workChip_.GetMapBlock().attribute_ == 1 && ap_.ExeTutorial(36)) {
 								active_	= false;
 							}
 						}
-						if (useItemNoEffect_ && ap_.ExeTutorial(TYPE_OPEN_PLANET)) {
+						if (useItemNoEffect_ && ap_.ExeTutorial(48)) {
 							active_ = false;
 						}
 						MapBlock mb = workChip_.GetMapBlock();
@@ -426,11 +423,11 @@ namespace form {
 						if ( mb.attribute_ == 5 && mb.Lv_ == 12 ) {
 							if ( mb.id_ == 32 ) {
 								active_	= false;
-								ap_.ExeTutorial( TYPE_DIALOG_2 );
+								ap_.ExeTutorial( 56 );
 							}
 							if ( mb.id_ == 35 ) {
 								active_	= false;
-								ap_.ExeTutorial( TYPE_MOVE_CAMERA );
+								ap_.ExeTutorial( 55 );
 							}
 							if ( mb.id_ == 38 ) {
 								active_	= false;
@@ -443,9 +440,9 @@ namespace form {
 					}
 				} else if (useItemStep_ == 5) {
 					//レベルアップ動画
-					useItemFrame_					= (useItemFrame_ + 1) % ap_.resGame_.seb[TYPE_SAVE_MENU].GetMaxFrame();
+					useItemFrame_					= (useItemFrame_ + 1) % ap_.resGame_.seb[AppData.RESGAME_SEB_BUILD_LV_UP].GetMaxFrame();
 					if (useItemFrame_ == 0 || next) {
-						ap_.PlaySe(TYPE_SAVE_MENU - 18);
+						ap_.PlaySe(AppData.RES_SND_SE_BUILD_LV_UP);
 						workChip_.blockIndex_		= useItemNextLv_;
 						MapBlock block				= workChip_.GetMapBlock();
 						useItemStr_					= block.name_;
@@ -480,7 +477,7 @@ namespace form {
 							workChip_.itemUseNum_[i]	= prevUseNum[i];
 						}
 						MapBlock stateMB			= workChip_.GetMapBlock();
-						useItemStateUpBuildFontHeight_ = TYPE_PLANET_LIST;
+						useItemStateUpBuildFontHeight_ = 20;
 						if (stateMB.attribute_ == 5) {
 							useItemStateUpBuildStr_		= LT("住めるｶｲﾛくんの数が <co=25,25,255><0></co>体に増えた", stateMB.homeCapacity_);
 						}
@@ -518,7 +515,7 @@ namespace form {
 					//ソフトキー
 					SetSoftLabel(AppData.softLabels_[0], AppData.softLabels_[3], null, null);					
 					//続ける
-					if (gc_.CheckKeyPulse(1048576) || ap_.IsPushSoftLabel(3)) {
+					if (gc_.CheckKeyPulse(Canvas.KEY_SELECT) || ap_.IsPushSoftLabel(3)) {
 						winExeState_					= 0;
 					}
 				} else if (useItemStep_ == 8) {
@@ -549,8 +546,8 @@ namespace form {
 					}
 				} else if (useItemStep_ == 10) {
 					//レベルアップメッセージアップ
-					if (useItemStateUpBuildFontHeight_ == TYPE_PLANET_LIST || next) {
-						ap_.PlaySe(TYPE_SAVE_MENU - 25);
+					if (useItemStateUpBuildFontHeight_ == 20 || next) {
+						ap_.PlaySe(AppData.RES_SND_SE_KIRAN);
 					}
 					useItemStateUpBuildFontHeight_--;
 					if (useItemStateUpBuildFontHeight_ < -40 || next) {
