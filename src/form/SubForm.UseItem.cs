@@ -111,8 +111,8 @@ namespace form {
 
 			if (winExeState_ == 0) {
 				//ソフトキー設定
-				SetSoftLabel(AppData.softLabels_[0], AppData.softLabels_[3], null, null);
-				if (ap_.IsPushSoftLabel(3)) {
+				SetSoftLabel(AppData.softLabels_[AppData.SOFT_NONE], AppData.softLabels_[AppData.SOFT_MODORU], null, null);
+				if (ap_.IsPushSoftLabel(AppData.SOFT_MODORU)) {
 					ap_.frmGame_.ResetOffscreen();
 					return Pop();
 				}
@@ -219,7 +219,7 @@ namespace form {
 						useItemBririlin_			= null;
 						ap_.resBririlin_.seb[AppData.RESKAIRO_FRONT_HAPPY_2].SetCurFrame(0);
 						//ソフトキー設定
-						SetSoftLabel(AppData.softLabels_[0], AppData.softLabels_[0], null, null);
+						SetSoftLabel(AppData.softLabels_[AppData.SOFT_NONE], AppData.softLabels_[AppData.SOFT_NONE], null, null);
 
 						winExeState_			= 1;
 						Refresh(true);
@@ -389,9 +389,9 @@ namespace form {
 					}
 				} else if (useItemStep_ == 4) {
 					//ソフトキー
-					SetSoftLabel(AppData.softLabels_[0], AppData.softLabels_[3], null, null);
+					SetSoftLabel(AppData.softLabels_[AppData.SOFT_NONE], AppData.softLabels_[AppData.SOFT_MODORU], null, null);
 					//続ける
-					if (next || ap_.IsPushSoftLabel(3)) {
+					if (next || ap_.IsPushSoftLabel(AppData.SOFT_MODORU)) {
 						// This is the only place the used item's stat changes reach the chip.
 						// Backing out earlier leaves them unapplied, though the item was already
 						// spent.
@@ -513,9 +513,9 @@ namespace form {
 					}
 				} else if (useItemStep_ == 7) {
 					//ソフトキー
-					SetSoftLabel(AppData.softLabels_[0], AppData.softLabels_[3], null, null);					
+					SetSoftLabel(AppData.softLabels_[AppData.SOFT_NONE], AppData.softLabels_[AppData.SOFT_MODORU], null, null);					
 					//続ける
-					if (gc_.CheckKeyPulse(Canvas.KEY_SELECT) || ap_.IsPushSoftLabel(3)) {
+					if (gc_.CheckKeyPulse(Canvas.KEY_SELECT) || ap_.IsPushSoftLabel(AppData.SOFT_MODORU)) {
 						winExeState_					= 0;
 					}
 				} else if (useItemStep_ == 8) {
@@ -608,8 +608,8 @@ namespace form {
 		}
 
 		bool ProCombiBook() {
-			SetSoftLabel(AppData.softLabels_[0], AppData.softLabels_[3], null, null);
-			if (ap_.IsPushSoftLabel(3)) return Pop();
+			SetSoftLabel(AppData.softLabels_[AppData.SOFT_NONE], AppData.softLabels_[AppData.SOFT_MODORU], null, null);
+			if (ap_.IsPushSoftLabel(AppData.SOFT_MODORU)) return Pop();
 			if (gc_.CheckKeyPulse(Canvas.KEY_LEFT) && 0 < workInts_[0]) workInts_[0]--;
 			if (gc_.CheckKeyPulse(Canvas.KEY_RIGHT) && workInts_[0] < workVec_.Size() - 1) workInts_[0]++;
 			object[] tab	= (object[])workVec_.ElementAt(workInts_[0]);
